@@ -12,13 +12,11 @@ namespace DEngine.Common
 
     public class BinSerializer
     {
-        private readonly SerializerMode mode;
         private readonly BinaryReader reader;		// Chỉ dùng khi Read
         private readonly BinaryWriter writer;		// Chỉ dùng khi Write
 
         public BinSerializer(Stream stream, SerializerMode mode)
         {
-            this.mode = mode;
             if (mode == SerializerMode.Read)
             {
                 reader = new BinaryReader(stream);
@@ -40,7 +38,7 @@ namespace DEngine.Common
 
         private object Serialize(Type type, object value)
         {
-            bool write = mode == SerializerMode.Write;
+            bool write = writer != null;
             if (type == typeof(int))
             {
                 if (write) writer.Write((int)value); else value = reader.ReadInt32();
